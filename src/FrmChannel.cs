@@ -386,10 +386,9 @@ namespace Radio
         /// </summary>
         private void EditGrid()
         {
-            // Cells painted SlateGray in the constructor (RX, TX and W/N) cannot be opened
-            // directly; RX and TX are only reached through the redirects below, which run after
-            // this check.
-            if (gridData.CurrentCell.Style.BackColor == Color.SlateGray)
+            // Of the cells painted SlateGray in the constructor (RX, TX and W/N), only W/N cannot
+            // be opened.
+            if (gridData.CurrentCell.ColumnIndex > 1 && gridData.CurrentCell.Style.BackColor == Color.SlateGray)
                 return;
 
             // 获取所选对象的位置

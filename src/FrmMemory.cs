@@ -68,7 +68,7 @@ namespace Radio
 			// Empty input selects the first cell.
 			string sAddr=this.txtAddr.Text.PadLeft(4,'0');
 			int nRow= Convert.ToInt32(sAddr.Substring(0,3),16);
-			if(nRow>=511)
+			if(nRow>=512)
 			{
 				nRow=0;
 			}

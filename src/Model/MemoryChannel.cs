@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.VisualBasic;
+
+namespace Radio.Model
+{
+    /// <summary>
+    /// One channel as the grid shows it: every field is the text of its cell, "" when empty.
+    /// </summary>
+    class MemoryChannel
+    {
+        public string RxFreq;
+        public string TxFreq;
+        public string Dec;
+        public string Enc;
+        public string Power;
+        public string Wide;
+        public string Scan;
+        public string Bcl;
+        public string ScrbGroup;
+
+        public static string[] PowerItems = { "Low", "High" };
+        public static string[] WideItems = { "Wide", "Narrow" };
+        public static string[] ScanItems = { "OFF", "ON" };
+        public static string[] BclItems = { "OFF", "Carrier", "QT/DQT" };
+        public static string[] DialItems = { "1", "2", "3", "4", "5", "6", "7", "8" };
+        public static string[] ScrbGroupItems = DialItems;
+        public static string[] CommonItems = { "OFF", "ON" };
+
+        static readonly string[] qtDqtCode = BuildQtDqtCode();
+
+        /// <summary>
+        /// The "off" entry of the current language, the 50 CTCSS tones, then the 104 DCS codes
+        /// normal and inverted.
+        /// </summary>
+        public static string[] QtDqtCode
+        {
+            get
+            {
+                qtDqtCode[0] = Common.dictLang["1028"];
+                return qtDqtCode;
+            }
+        }
+
+        static string[] BuildQtDqtCode()
+        {
+            string[] tones =
+            {
+                "67.0", "69.3", "71.9", "74.4", "77.0", "79.7", "82.5", "85.4", "88.5", "91.5",
+                "94.8", "97.4", "100.0", "103.5", "107.2", "110.9", "114.8", "118.8", "123.0", "127.3",
+                "131.8", "136.5", "141.3", "146.2", "151.4", "156.7", "159.8", "162.2", "165.5", "167.9",
+                "171.3", "173.8", "177.3", "179.9", "183.5", "186.2", "189.9", "192.8", "196.6", "199.5",
+                "203.5", "206.5", "210.7", "218.1", "225.7", "229.1", "233.6", "241.8", "250.3", "254.1"
+            };
+            string[] dcs =
+            {
+                "023", "025", "026", "031", "032", "036", "043", "047", "051", "053", "054", "065", "071",
+                "072", "073", "074", "114", "115", "116", "122", "125", "131", "132", "134", "143", "145",
+                "152", "155", "156", "162", "165", "172", "174", "205", "212", "223", "225", "226", "243",
+                "244", "245", "246", "251", "252", "255", "261", "263", "265", "266", "271", "274", "306",
+                "311", "315", "325", "331", "332", "343", "346", "351", "356", "364", "365", "371", "411",
+                "412", "413", "423", "431", "432", "445", "446", "452", "454", "455", "462", "464", "465",
+                "466", "503", "506", "516", "523", "526", "532", "546", "565", "606", "612", "624", "627",
+                "631", "632", "654", "662", "664", "703", "712", "723", "731", "732", "734", "743", "754"
+            };
+            List<string> codes = new List<string> { "" };
+            codes.AddRange(tones);
+            codes.AddRange(Array.ConvertAll(dcs, d => "D" + d + "N"));
+            codes.AddRange(Array.ConvertAll(dcs, d => "D" + d + "I"));
+            return codes.ToArray();
+        }
+
+        /// <summary>
+        /// Empties every field and returns the channel.
+        /// </summary>
+        public MemoryChannel Clear()
+        {
+            RxFreq = TxFreq = Dec = Enc = Power = Wide = Scan = Bcl = ScrbGroup = "";
+            return this;
+        }
+
+        /// <summary>
+        /// The typed frequency in MHz, kept within Common.freqRange, with five decimals.
+        /// </summary>
+        public static string AdjustFreq(string text)
+        {
+            decimal freq = (decimal)Conversion.Val(text);
+            freq = Math.Max(Common.freqRange[0], Math.Min(Common.freqRange[1], freq));
+            return freq.ToString("F5");
+        }
+    }
+}
