@@ -151,6 +151,7 @@ namespace Radio
             base.ClientSize = new Size(0x150, 0x5a);
             base.Controls.Add(this.progress);
             base.Controls.Add(this.lblStatus);
+            base.ControlBox = false;
             base.Font = new Font("Calibri", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             base.Name = "FrmClone";
