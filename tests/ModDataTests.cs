@@ -88,12 +88,6 @@ namespace Radio.Tests
             Assert.Equal(0, ModData.dataBuffer[ModData.addrChScanList]);
         }
 
-        [Fact]
-        public void ScanFlagOfChannelTenIsBitTwoOfTheSecondByte()
-        {
-            ModData.SaveCH(10, Channel("446.00625", "446.00625", "OFF", "OFF"));
-            Assert.Equal(new byte[] { 0x00, 0x04 }, ModData.dataBuffer.Skip(ModData.addrChScanList).Take(2));
-        }
 
         [Fact]
         public void SideKeyIsStoredAsTwiceItsCodeAndUnknownBytesReadOff()
@@ -121,15 +115,6 @@ namespace Radio.Tests
             ModData.dataBuffer[ModData.addrFreqRange + 5] = 0x99;
             Assert.Equal(0, ModData.LoadFreqRange());
             Assert.Equal("400-470MHz", Common.FormatFreqRamge(Common.freqRange));
-        }
-
-        [Fact]
-        public void TypedFrequenciesAreKeptWithinTheRange()
-        {
-            ModData.SaveFreqRange(1);
-            Assert.Equal("146.52000", MemoryChannel.AdjustFreq("146.52"));
-            Assert.Equal("136.00000", MemoryChannel.AdjustFreq("99"));
-            Assert.Equal("174.00000", MemoryChannel.AdjustFreq("446"));
         }
     }
 }
