@@ -307,7 +307,7 @@ namespace Radio
                         gridData[5, bakRow].Value = MemoryChannel.WideItems[0];
                         gridData[6, bakRow].Value = MemoryChannel.ScanItems[0];
                         gridData[7, bakRow].Value = MemoryChannel.BclItems[0];
-                        gridData[8, bakRow].Value = MemoryChannel.DialItems[0];
+                        gridData[8, bakRow].Value = MemoryChannel.ScrbGroupItems[0];
                     }
                 }
             }
@@ -346,7 +346,7 @@ namespace Radio
         /// <param name="e">参数</param>
         private void GridData_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Left) return; // 只编辑左键单击
+            if (e.Button != MouseButtons.Left || e.RowIndex < 0) return; // 只编辑左键单击
             EditGrid();
         }
 

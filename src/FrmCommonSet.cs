@@ -134,7 +134,7 @@ namespace Radio
 			cboVoice.Items[1] = Common.dictLang["1013"];
 			cboVoice.Items[2] = Common.dictLang["1014"];
 			cboTotWarnTime.Items[0] = Common.dictLang["1020"];
-			cboSideKey.Items[0] = Common.dictLang["1020"];
+			cboSideKey.Items[0] = Common.dictLang["1028"];
 			cboSideKey.Items[1] = Common.dictLang["1328"];
 			cboSideKey.Items[2] = Common.dictLang["1203"];
 			cboSideKey.Items[3] = Common.dictLang["1108"];

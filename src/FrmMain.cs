@@ -215,6 +215,7 @@ namespace Radio
             {
                 SaveFile(sfd.FileName);
                 curPath = sfd.FileName;
+                UpdateTitle();
             }
         }
         /// <summary>

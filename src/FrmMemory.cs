@@ -93,8 +93,8 @@ namespace Radio
 				txtInput.Text = strBak;
 			}
 
-			// 小数点、退格
-			if (e.KeyChar == '.' || e.KeyChar == (char)0x08)
+			// 小数点(仅值输入框)、退格
+			if ((e.KeyChar == '.' && sender != txtAddr) || e.KeyChar == (char)0x08)
 			{
 				return;
 			}

@@ -296,7 +296,7 @@ namespace Radio
                 ch.Power = MemoryChannel.PowerItems[itemIndex];
 
                 itemIndex = KuFunction.GetBit(dataBuffer[addr + 15], 0, 3);
-                ch.ScrbGroup = MemoryChannel.DialItems[itemIndex];
+                ch.ScrbGroup = MemoryChannel.ScrbGroupItems[itemIndex];
 
                 itemIndex = GetScanFlag(index);
                 // One bit per channel, so ScanItems needs at least two entries.

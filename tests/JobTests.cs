@@ -223,9 +223,13 @@ namespace Radio.Tests
         public void MemoryMapEditReloadsThePanels()
         {
             int lastRow = -1;
+            bool dotRefused = false;
             Ui.WithDialogs(() => Ui.Call(main, "FrmMain_KeyDown", main, new KeyEventArgs(Keys.M | Keys.Control | Keys.Shift | Keys.Alt)), dialog =>
             {
                 TextBox txtAddr = Ui.Get<TextBox>(dialog, "txtAddr");
+                KeyPressEventArgs dot = new KeyPressEventArgs('.');
+                Ui.Call(dialog, "TxtInput_KeyPress", txtAddr, dot);
+                dotRefused = dot.Handled;
                 txtAddr.Text = "1FF5";
                 Ui.Call(dialog, "TxtAddr_Leave", txtAddr, EventArgs.Empty);
                 lastRow = Ui.Get<DataGridView>(dialog, "gridData").CurrentCell.RowIndex;
@@ -236,6 +240,7 @@ namespace Radio.Tests
                 Ui.Call(dialog, "TxtInput_Leave", txtInput, EventArgs.Empty);
             });
             Assert.Equal(511, lastRow);
+            Assert.True(dotRefused);
             Assert.Equal(5, Ui.Get<ComboBox>(Settings, "cboSQL").SelectedIndex);
         }
     }

@@ -23,8 +23,7 @@ namespace Radio.Model
         public static string[] WideItems = { "Wide", "Narrow" };
         public static string[] ScanItems = { "OFF", "ON" };
         public static string[] BclItems = { "OFF", "Carrier", "QT/DQT" };
-        public static string[] DialItems = { "1", "2", "3", "4", "5", "6", "7", "8" };
-        public static string[] ScrbGroupItems = DialItems;
+        public static string[] ScrbGroupItems = { "1", "2", "3", "4", "5", "6", "7", "8" };
         public static string[] CommonItems = { "OFF", "ON" };
 
         static readonly string[] qtDqtCode = BuildQtDqtCode();
