@@ -88,7 +88,6 @@ namespace Radio.Tests
             Assert.Equal(0, ModData.dataBuffer[ModData.addrChScanList]);
         }
 
-
         [Fact]
         public void SideKeyIsStoredAsTwiceItsCodeAndUnknownBytesReadOff()
         {
