@@ -29,7 +29,7 @@ namespace Radio
         };
         public static int[] freqRange = freqRanges[0];
 
-        public static string FormatFreqRamge(int[] range)
+        public static string FormatFreqRange(int[] range)
         {
             return string.Format("{0}-{1}MHz", range[0], range[1]);
         }

@@ -28,7 +28,7 @@ namespace Radio
         /// </summary>
         public static string lang = "CHS";
 
-        public static AppConfig appconfg = LoadAppConfig();
+        public static AppConfig appConfig = LoadAppConfig();
 
         static string ConfigPath
         {
@@ -69,9 +69,9 @@ namespace Radio
         {
             File.WriteAllLines(ConfigPath, new[]
             {
-                "softname=" + appconfg.softname,
-                "lang=" + appconfg.lang,
-                "port=" + appconfg.port
+                "softname=" + appConfig.softname,
+                "lang=" + appConfig.lang,
+                "port=" + appConfig.port
             });
         }
     }

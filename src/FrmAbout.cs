@@ -20,7 +20,7 @@ namespace Radio
         {
             this.InitializeComponent();
             this.Text = Common.dictLang["1016"];
-            this.lblName.Text = string.Format("{0}\r\n{1} {2}", Config.appconfg.softname, Common.dictLang["1018"], typeof(FrmAbout).Assembly.GetName().Version);
+            this.lblName.Text = string.Format("{0}\r\n{1} {2}", Config.appConfig.softname, Common.dictLang["1018"], typeof(FrmAbout).Assembly.GetName().Version);
             this.btnClose.Text = Common.dictLang["1030"] + "(&C)";
         }
 

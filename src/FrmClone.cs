@@ -12,7 +12,7 @@ namespace Radio
 {
     /// <summary>
     /// Copies bytes AddrBegin up to AddrEnd between ModData.dataBuffer and the radio on the port
-    /// "COM" + Config.appconfg.port, then closes itself. The radio answers "PROGRAM" with 0x06;
+    /// "COM" + Config.appConfig.port, then closes itself. The radio answers "PROGRAM" with 0x06;
     /// a block is read with 'R', address high, address low, 8 (answer 'W', the same four bytes,
     /// then the 8 bytes) and written with 'W', address high, address low, 8 and the 8 bytes
     /// (answer 0x06); 'E' ends.
@@ -48,7 +48,7 @@ namespace Radio
         private void Clone()
         {
             string error = null;
-            SerialPort port = new SerialPort("COM" + Config.appconfg.port, 9600, Parity.None, 8, StopBits.One);
+            SerialPort port = new SerialPort("COM" + Config.appConfig.port, 9600, Parity.None, 8, StopBits.One);
             port.ReadTimeout = 1000;
             port.WriteTimeout = 1000;
             try
@@ -99,7 +99,7 @@ namespace Radio
             }
             catch (Exception)
             {
-                error = Common.dictLang["9001"] + " COM" + Config.appconfg.port;
+                error = Common.dictLang["9001"] + " COM" + Config.appConfig.port;
             }
             finally
             {

@@ -74,11 +74,11 @@ namespace Radio
             Display();
             NewFile();
             // A nonzero setting fixes the language in RefreshAll, so the language menu is hidden.
-            if (Config.appconfg.lang > 0)
+            if (Config.appConfig.lang > 0)
             {
                 this.menu_Lang.Visible = false;
             }
-            lblPort.Text = "COM" + Config.appconfg.port.ToString();
+            lblPort.Text = "COM" + Config.appConfig.port.ToString();
             lblTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             // Background, so the clock thread does not keep the process alive after the form
             // closes.
@@ -284,7 +284,7 @@ namespace Radio
             FrmPort f = new FrmPort();
             f.ShowDialog(this);
             // The dialog may change the port, so the label is refreshed afterwards.
-            lblPort.Text =  "COM" + Config.appconfg.port.ToString();
+            lblPort.Text =  "COM" + Config.appConfig.port.ToString();
         }
         /// <summary>
         /// 中文
@@ -397,11 +397,11 @@ namespace Radio
             string nlang = menu_CHS.Checked ? "CHS" : "ENG";
             // A configured language of 1 or 2 overrides Config.lang; any other value leaves it as
             // it is.
-            if (Config.appconfg.lang == 1)
+            if (Config.appConfig.lang == 1)
             {
                 Config.lang = "CHS";
             }
-            else if(Config.appconfg.lang == 2)
+            else if(Config.appConfig.lang == 2)
             {
                 Config.lang = "ENG";
             }
@@ -427,7 +427,7 @@ namespace Radio
         void UpdateTitle()
         {
             // Title reads "name [range]", with " [path]" added once a path exists.
-            Text = string.Format("{0} [{1}]", Config.appconfg.softname, Common.FormatFreqRamge(Common.freqRange));
+            Text = string.Format("{0} [{1}]", Config.appConfig.softname, Common.FormatFreqRange(Common.freqRange));
             if (!String.IsNullOrEmpty(curPath))
             {
                 Text = string.Format("{0} [{1}]", Text, curPath);

@@ -11,9 +11,9 @@ namespace Radio
         // Fields
         private IContainer components = null;
         private ComboBox cboModel;
-        private Label lblMoel;
+        private Label lblModel;
         private ComboBox cboFreq;
-        private Label lblFeq;
+        private Label lblFreq;
         private Button btnLang;
 
         // Methods
@@ -22,10 +22,10 @@ namespace Radio
             this.InitializeComponent();
             // The model list only ever holds this one configured name, and LoadData selects it by
             // index 0.
-            this.cboModel.Items.Add(Config.appconfg.softname);
+            this.cboModel.Items.Add(Config.appConfig.softname);
             for (int i = 0; i < Common.freqRanges.GetLength(0); i++)
             {
-                this.cboFreq.Items.Add(Common.FormatFreqRamge(Common.freqRanges[i]));
+                this.cboFreq.Items.Add(Common.FormatFreqRange(Common.freqRanges[i]));
             }
             // Set before the handler is attached, so building the form neither saves a range nor
             // calls NewFreqRange.
@@ -57,8 +57,8 @@ namespace Radio
 
         public void Display()
         {
-            this.lblMoel.Text = Common.dictLang["1326"];
-            this.lblFeq.Text = Common.dictLang["1300"];
+            this.lblModel.Text = Common.dictLang["1326"];
+            this.lblFreq.Text = Common.dictLang["1300"];
             if ("CHS".Equals(Config.lang))
             {
                 this.btnLang.Text = "英文";
@@ -81,9 +81,9 @@ namespace Radio
         private void InitializeComponent()
         {
             this.cboModel = new ComboBox();
-            this.lblMoel = new Label();
+            this.lblModel = new Label();
             this.cboFreq = new ComboBox();
-            this.lblFeq = new Label();
+            this.lblFreq = new Label();
             this.btnLang = new Button();
             base.SuspendLayout();
             this.cboModel.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -92,12 +92,12 @@ namespace Radio
             this.cboModel.Name = "cboModel";
             this.cboModel.Size = new Size(120, 30);
             this.cboModel.TabIndex = 9;
-            this.lblMoel.Location = new Point(20, 10);
-            this.lblMoel.Name = "lblMoel";
-            this.lblMoel.Size = new Size(0x55, 0x16);
-            this.lblMoel.TabIndex = 10;
-            this.lblMoel.Text = "Model";
-            this.lblMoel.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblModel.Location = new Point(20, 10);
+            this.lblModel.Name = "lblModel";
+            this.lblModel.Size = new Size(0x55, 0x16);
+            this.lblModel.TabIndex = 10;
+            this.lblModel.Text = "Model";
+            this.lblModel.TextAlign = ContentAlignment.MiddleLeft;
             this.cboFreq.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboFreq.FormattingEnabled = true;
             this.cboFreq.Location = new Point(0x7d, 0x2b);
@@ -105,13 +105,13 @@ namespace Radio
             this.cboFreq.Size = new Size(120, 30);
             this.cboFreq.TabIndex = 11;
             this.cboFreq.Visible = false;
-            this.lblFeq.Location = new Point(20, 0x2b);
-            this.lblFeq.Name = "lblFeq";
-            this.lblFeq.Size = new Size(0x56, 0x16);
-            this.lblFeq.TabIndex = 12;
-            this.lblFeq.Text = "Frequency";
-            this.lblFeq.TextAlign = ContentAlignment.MiddleLeft;
-            this.lblFeq.Visible = false;
+            this.lblFreq.Location = new Point(20, 0x2b);
+            this.lblFreq.Name = "lblFreq";
+            this.lblFreq.Size = new Size(0x56, 0x16);
+            this.lblFreq.TabIndex = 12;
+            this.lblFreq.Text = "Frequency";
+            this.lblFreq.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblFreq.Visible = false;
             this.btnLang.Anchor = AnchorStyles.Right;
             this.btnLang.Location = new Point(0x179, 0x19);
             this.btnLang.Name = "btnLang";
@@ -124,9 +124,9 @@ namespace Radio
             this.ClientSize = new Size(0x1c4, 0x7c);
             this.Controls.Add(this.btnLang);
             this.Controls.Add(this.cboFreq);
-            this.Controls.Add(this.lblFeq);
+            this.Controls.Add(this.lblFreq);
             this.Controls.Add(this.cboModel);
-            this.Controls.Add(this.lblMoel);
+            this.Controls.Add(this.lblModel);
             this.Font = new Font("Calibri", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.Name = "FrmModel";

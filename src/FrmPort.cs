@@ -102,7 +102,7 @@ namespace Radio
         public void LoadData()
         {
             // With DropDownList style, only a name already in the list can be selected this way.
-            this.cboPort.Text = "COM" + Config.appconfg.port;
+            this.cboPort.Text = "COM" + Config.appConfig.port;
         }
 
         public void RefreshAll()
@@ -118,7 +118,7 @@ namespace Radio
             {
                 // Expects "COM" followed by digits, e.g. "COM12" stores 12. Any other shape makes
                 // int.Parse throw.
-                Config.appconfg.port = int.Parse(this.cboPort.Text.Substring(3));
+                Config.appConfig.port = int.Parse(this.cboPort.Text.Substring(3));
             }
         }
     }

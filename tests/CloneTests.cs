@@ -13,7 +13,7 @@ namespace Radio.Tests
     public class CloneTests : IDisposable
     {
         readonly FrmMain main = Ui.StartMain();
-        readonly int port = Config.appconfg.port;
+        readonly int port = Config.appConfig.port;
         Process radio;
 
         DataGridView Grid
@@ -25,7 +25,7 @@ namespace Radio.Tests
         {
             main.Close();
             radio.Kill();
-            Config.appconfg.port = port;
+            Config.appConfig.port = port;
         }
 
         [Fact]

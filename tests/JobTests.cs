@@ -57,7 +57,7 @@ namespace Radio.Tests
         public void StartShowsTheDefaultImage()
         {
             Assert.Equal("Radio [400-470MHz]", main.Text);
-            Assert.Equal("COM" + Config.appconfg.port, Ui.Get<ToolStripStatusLabel>(main, "lblPort").Text);
+            Assert.Equal("COM" + Config.appConfig.port, Ui.Get<ToolStripStatusLabel>(main, "lblPort").Text);
             Assert.True(DateTime.TryParse(Ui.Get<ToolStripStatusLabel>(main, "lblTime").Text, out _));
             Assert.Equal(16, Grid.RowCount);
             Assert.All(Grid.Rows.Cast<DataGridViewRow>(), row => Assert.Equal("", row.Cells[0].FormattedValue));
@@ -195,7 +195,7 @@ namespace Radio.Tests
         [Fact]
         public void PortDialogSetsThePortAndExitSavesIt()
         {
-            int before = Config.appconfg.port;
+            int before = Config.appConfig.port;
             Ui.WithDialogs(() => Ui.Click(main, "menu_Port"), dialog =>
             {
                 ComboBox cboPort = Ui.Get<ComboBox>(dialog, "cboPort");
@@ -207,7 +207,7 @@ namespace Radio.Tests
             Ui.Click(main, "menu_Exit");
             Assert.True(main.IsDisposed);
             Assert.Contains("port=7", File.ReadAllLines(Path.Combine(Common.appDir, "config.ini")));
-            Config.appconfg.port = before;
+            Config.appConfig.port = before;
             Config.SaveAppConfig();
         }
 

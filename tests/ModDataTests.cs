@@ -113,7 +113,7 @@ namespace Radio.Tests
             }
             ModData.dataBuffer[ModData.addrFreqRange + 5] = 0x99;
             Assert.Equal(0, ModData.LoadFreqRange());
-            Assert.Equal("400-470MHz", Common.FormatFreqRamge(Common.freqRange));
+            Assert.Equal("400-470MHz", Common.FormatFreqRange(Common.freqRange));
         }
     }
 }

@@ -88,7 +88,7 @@ namespace Radio.Tests
             {
                 Thread.Sleep(100);
             }
-            Config.appconfg.port = port;
+            Config.appConfig.port = port;
             return socat;
         }
     }
