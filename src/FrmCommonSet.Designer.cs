@@ -36,14 +36,14 @@ namespace Radio
 			this.cboVoice = new System.Windows.Forms.ComboBox();
 			this.lblTotWarnTime = new System.Windows.Forms.Label();
 			this.cboTotWarnTime = new System.Windows.Forms.ComboBox();
-			this.chkSet1 = new System.Windows.Forms.CheckBox();
+			this.chkScramble = new System.Windows.Forms.CheckBox();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.chkCodeSwitch = new System.Windows.Forms.CheckBox();
 			this.cboVoxLevel = new System.Windows.Forms.ComboBox();
 			this.lblVoxLevel = new System.Windows.Forms.Label();
 			this.cboSideKey = new System.Windows.Forms.ComboBox();
 			this.lblSideKey = new System.Windows.Forms.Label();
-			this.chkSet5 = new System.Windows.Forms.CheckBox();
+			this.chkPowSave = new System.Windows.Forms.CheckBox();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.btnOk = new System.Windows.Forms.Button();
 			this.panel1 = new System.Windows.Forms.Panel();
@@ -124,14 +124,14 @@ namespace Radio
 			this.cboTotWarnTime.Size = new System.Drawing.Size(120, 22);
 			this.cboTotWarnTime.TabIndex = 3;
 			// 
-			// chkSet1
+			// chkScramble
 			// 
-			this.chkSet1.Location = new System.Drawing.Point(274, 88);
-			this.chkSet1.Name = "chkSet1";
-			this.chkSet1.Size = new System.Drawing.Size(140, 18);
-			this.chkSet1.TabIndex = 12;
-			this.chkSet1.Text = "Scramble Enable";
-			this.chkSet1.UseVisualStyleBackColor = true;
+			this.chkScramble.Location = new System.Drawing.Point(274, 88);
+			this.chkScramble.Name = "chkScramble";
+			this.chkScramble.Size = new System.Drawing.Size(140, 18);
+			this.chkScramble.TabIndex = 12;
+			this.chkScramble.Text = "Scramble Enable";
+			this.chkScramble.UseVisualStyleBackColor = true;
 			// 
 			// groupBox2
 			// 
@@ -143,8 +143,8 @@ namespace Radio
 			this.groupBox2.Controls.Add(this.lblVoxLevel);
 			this.groupBox2.Controls.Add(this.cboSideKey);
 			this.groupBox2.Controls.Add(this.lblSideKey);
-			this.groupBox2.Controls.Add(this.chkSet5);
-			this.groupBox2.Controls.Add(this.chkSet1);
+			this.groupBox2.Controls.Add(this.chkPowSave);
+			this.groupBox2.Controls.Add(this.chkScramble);
 			this.groupBox2.Controls.Add(this.cboTotWarnTime);
 			this.groupBox2.Controls.Add(this.lblTotWarnTime);
 			this.groupBox2.Controls.Add(this.cboVoice);
@@ -204,14 +204,14 @@ namespace Radio
 			this.lblSideKey.Text = "Side Key";
 			this.lblSideKey.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// chkSet5
+			// chkPowSave
 			// 
-			this.chkSet5.Location = new System.Drawing.Point(274, 117);
-			this.chkSet5.Name = "chkSet5";
-			this.chkSet5.Size = new System.Drawing.Size(140, 18);
-			this.chkSet5.TabIndex = 13;
-			this.chkSet5.Text = "Battery Save\t";
-			this.chkSet5.UseVisualStyleBackColor = true;
+			this.chkPowSave.Location = new System.Drawing.Point(274, 117);
+			this.chkPowSave.Name = "chkPowSave";
+			this.chkPowSave.Size = new System.Drawing.Size(140, 18);
+			this.chkPowSave.TabIndex = 13;
+			this.chkPowSave.Text = "Battery Save\t";
+			this.chkPowSave.UseVisualStyleBackColor = true;
 			// 
 			// btnCancel
 			// 
@@ -291,9 +291,9 @@ namespace Radio
 		private System.Windows.Forms.ComboBox cboVoice;
 		private System.Windows.Forms.Label lblTotWarnTime;
 		private System.Windows.Forms.ComboBox cboTotWarnTime;
-		private System.Windows.Forms.CheckBox chkSet1;
+		private System.Windows.Forms.CheckBox chkScramble;
 		private System.Windows.Forms.GroupBox groupBox2;
-		private System.Windows.Forms.CheckBox chkSet5;
+		private System.Windows.Forms.CheckBox chkPowSave;
 		private System.Windows.Forms.ComboBox cboSideKey;
 		private System.Windows.Forms.Label lblSideKey;
 		private System.Windows.Forms.Button btnCancel;

@@ -124,8 +124,8 @@ namespace Radio
 			lblTotWarnTime.Text = Common.dictLang["1337"];
 			lblSideKey.Text = Common.dictLang["1336"];
 			lblVoxLevel.Text = Common.dictLang["1303"];
-			chkSet1.Text = Common.dictLang["1338"];
-			chkSet5.Text = Common.dictLang["1318"];
+			chkScramble.Text = Common.dictLang["1338"];
+			chkPowSave.Text = Common.dictLang["1318"];
 			chkCodeSwitch.Text = Common.dictLang["1342"];
 			// Items are replaced by index, so the constructor must have filled each list with at
 			// least this many entries.
@@ -207,22 +207,22 @@ namespace Radio
 			// Any value other than 1 shows unchecked.
 			if (nData == 1)
 			{
-				chkSet1.Checked = true;
+				chkScramble.Checked = true;
 			}
 			else
 			{
-				chkSet1.Checked = false;
+				chkScramble.Checked = false;
 			}
 
 			////⑤ 省电选项
 			nData = ModData.LoadPowSave();
 			if (nData == 1)
 			{
-				chkSet5.Checked = true;
+				chkPowSave.Checked = true;
 			}
 			else
 			{
-				chkSet5.Checked = false;
+				chkPowSave.Checked = false;
 			}
 			//codeswitch
 			nData = ModData.LoadCodeSwitch();
@@ -271,8 +271,8 @@ namespace Radio
 			ModData.SaveTotWarnTime(cboTotWarnTime.SelectedIndex);
 			ModData.SaveSideKey(cboSideKey.SelectedIndex);
 			ModData.SaveVoxLevel(cboVoxLevel.SelectedIndex);
-			ModData.SaveScrambleEnable((chkSet1.Checked ? 1 : 0));
-			ModData.SavePowSave((chkSet5.Checked ? 1 : 0));
+			ModData.SaveScrambleEnable((chkScramble.Checked ? 1 : 0));
+			ModData.SavePowSave((chkPowSave.Checked ? 1 : 0));
 			ModData.SaveCodeSwitch((chkCodeSwitch.Checked ? 1 : 0));
 			ModData.SaveVoxFunc((chkVoxFunc.Checked ? 1 : 0));
 		}

@@ -31,7 +31,7 @@ namespace Radio
 			this.panel2 = new System.Windows.Forms.Panel();
 			this.txtAddr = new System.Windows.Forms.TextBox();
 			this.lbl1 = new System.Windows.Forms.Label();
-			this.button1 = new System.Windows.Forms.Button();
+			this.btnClose = new System.Windows.Forms.Button();
 			this.txtInput = new System.Windows.Forms.TextBox();
 			this.gridData = new System.Windows.Forms.DataGridView();
 			this.panel2.SuspendLayout();
@@ -42,23 +42,23 @@ namespace Radio
 			// 
 			this.panel2.Controls.Add(this.txtAddr);
 			this.panel2.Controls.Add(this.lbl1);
-			this.panel2.Controls.Add(this.button1);
+			this.panel2.Controls.Add(this.btnClose);
 			this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.panel2.Location = new System.Drawing.Point(0, 378);
 			this.panel2.Name = "panel2";
 			this.panel2.Size = new System.Drawing.Size(847, 69);
 			this.panel2.TabIndex = 11;
 			// 
-			// button1
+			// btnClose
 			// 
-			this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.button1.Location = new System.Drawing.Point(707, 19);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(105, 27);
-			this.button1.TabIndex = 3;
-			this.button1.TabStop = false;
-			this.button1.Text = "关闭";
-			this.button1.UseVisualStyleBackColor = true;
+			this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.btnClose.Location = new System.Drawing.Point(707, 19);
+			this.btnClose.Name = "btnClose";
+			this.btnClose.Size = new System.Drawing.Size(105, 27);
+			this.btnClose.TabIndex = 3;
+			this.btnClose.TabStop = false;
+			this.btnClose.Text = "关闭";
+			this.btnClose.UseVisualStyleBackColor = true;
 			// 
 			// txtInput
 			// 
@@ -126,7 +126,7 @@ namespace Radio
 		#endregion
 
 		private System.Windows.Forms.Panel panel2;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button btnClose;
 		private System.Windows.Forms.TextBox txtInput;
 		private System.Windows.Forms.DataGridView gridData;
 		private System.Windows.Forms.TextBox txtAddr;

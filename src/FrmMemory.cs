@@ -30,7 +30,7 @@ namespace Radio
 		{
 			InitializeComponent();
 
-			button1.Click += new EventHandler(Button1_Click);
+			btnClose.Click += new EventHandler(BtnClose_Click);
 			gridData.CellMouseDoubleClick
 				+= new DataGridViewCellMouseEventHandler(GridData_CellMouseDoubleClick);
 			gridData.KeyDown
@@ -146,7 +146,7 @@ namespace Radio
 			}
 		}
 
-		void Button1_Click(object sender, EventArgs e)
+		void BtnClose_Click(object sender, EventArgs e)
 		{
 			Close();
 		}

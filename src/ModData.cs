@@ -200,7 +200,7 @@ namespace Radio
             {
                 index = 0;
             }
-            // FreqFromData and FreqFromData2 check against this range, so it has to be loaded
+            // FreqFromData and FreqFromIntData check against this range, so it has to be loaded
             // before channels are read.
             Common.freqRange = Common.freqRanges[index];
             return index;
@@ -242,7 +242,7 @@ namespace Radio
                     byte[] bb = new byte[4];
                     Buffer.BlockCopy(dataBuffer, addr + 0, bb, 0, 4); //0
                     // Stored in units of 10 Hz: 14652000 gives "146.52000".
-                    ch.RxFreq = FreqFromData2(bb);
+                    ch.RxFreq = FreqFromIntData(bb);
                     if (string.IsNullOrEmpty(ch.RxFreq))
                     {
                         // An unreadable or out-of-range RX frequency makes the whole slot read as
@@ -250,7 +250,7 @@ namespace Radio
                         return ch.Clear();
                     }
 
-                    ch.TxFreq = FreqFromData2(bb);
+                    ch.TxFreq = FreqFromIntData(bb);
                     ch.Dec = ch.Enc = Common.dictLang["1341"];
                 }
                 else
@@ -411,7 +411,7 @@ namespace Radio
 
         }
 
-        private static string FreqFromData2(byte[] data)
+        private static string FreqFromIntData(byte[] data)
         {
             try
             {

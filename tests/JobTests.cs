@@ -157,8 +157,8 @@ namespace Radio.Tests
             Combo("cboSideKey").SelectedIndex = 4;
             Combo("cboVoxLevel").SelectedIndex = 7;
             Check("chkVoxFunc").Checked = true;
-            Check("chkSet1").Checked = false;
-            Check("chkSet5").Checked = false;
+            Check("chkScramble").Checked = false;
+            Check("chkPowSave").Checked = false;
             Check("chkCodeSwitch").Checked = false;
             password.Text = "1234";
             main.SaveData();
