@@ -189,8 +189,7 @@ namespace Radio
 			}
 
 			strBak = gridData.CurrentCell.FormattedValue.ToString();
-			Rectangle rect = new Rectangle();
-			rect = gridData.GetCellDisplayRectangle(bakCol, bakRow, true);
+			Rectangle rect = gridData.GetCellDisplayRectangle(bakCol, bakRow, true);
 			// The cell rectangle is relative to the grid. Adding the grid's offset places the
 			// editor, a child of the form, over the cell.
 			txtInput.Left = rect.Left + gridData.Left;

@@ -1,10 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using Ku.util;
 
 namespace Radio
 {
@@ -14,7 +12,6 @@ namespace Radio
     public class FrmPort : Form
     {
         // Fields
-        private Control.ControlCollection optList;
         private IContainer components = null;
         private Button btnClose;
         private ComboBox cboPort;
@@ -30,7 +27,7 @@ namespace Radio
             this.cboPort.Items.Clear();
             // The list must be filled before RefreshAll so that LoadData can match the saved port
             // by name.
-            this.cboPort.Items.AddRange((object[]) portNames);
+            this.cboPort.Items.AddRange(portNames);
             this.RefreshAll();
         }
 

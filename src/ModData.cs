@@ -208,7 +208,7 @@ namespace Radio
 
         internal static void SaveFreqRange(int freqIndex)
         {
-            byte[] bb={0x01, 0x53, 0x63, 0x43, 0x33, 0x73};
+            byte[] magic={0x01, 0x53, 0x63, 0x43, 0x33, 0x73};
             // freqIndex must be valid for both Common.freqRanges and the six-entry table, or
             // indexing throws.
             Common.freqRange = Common.freqRanges[freqIndex];
@@ -217,7 +217,7 @@ namespace Radio
             dataBuffer[addrFreqRange + 2] = 0x32;
             dataBuffer[addrFreqRange + 3] = 0x30;
             dataBuffer[addrFreqRange + 4] = 0x37;
-            dataBuffer[addrFreqRange + 5] = bb[freqIndex];
+            dataBuffer[addrFreqRange + 5] = magic[freqIndex];
             dataBuffer[addrFreqRange + 6] = 0xF8;
             dataBuffer[addrFreqRange + 7] = 0xFF;
         }
@@ -416,7 +416,7 @@ namespace Radio
             try
             {
                 decimal fRet = (decimal)KuConvert.BytesToInt(data) / 100000;
-                if (fRet < (decimal)Common.freqRange[0] || fRet > (decimal)Common.freqRange[1])
+                if (fRet < Common.freqRange[0] || fRet > Common.freqRange[1])
                 {
                     throw new Exception("Frequency out of range!");
                 }
@@ -434,7 +434,7 @@ namespace Radio
             {
                 // Eight BCD digits in units of 10 Hz: digits 14652000 give "146.52000".
                 decimal fRet = (decimal)KuConvert.BcdToDec(data) / 100000;
-                if (fRet < (decimal)Common.freqRange[0] || fRet > (decimal)Common.freqRange[1])
+                if (fRet < Common.freqRange[0] || fRet > Common.freqRange[1])
                 {
                     throw new Exception("Frequency out of range!");
                 }
