@@ -6,7 +6,7 @@ using Xunit;
 namespace Radio.Tests
 {
     /// <summary>
-    /// The image layout that the jobs rest on: channels, side key, frequency range.
+    /// The image layout that the panels read and write: channels, side key, frequency range.
     /// </summary>
     public class ModDataTests
     {

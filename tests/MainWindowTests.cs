@@ -8,9 +8,9 @@ using Xunit;
 namespace Radio.Tests
 {
     /// <summary>
-    /// One test a job of the main window, through the menus and panels as FrmMain joins them.
+    /// The main window's menus and panels, used as FrmMain joins them.
     /// </summary>
-    public class JobTests : IDisposable
+    public class MainWindowTests : IDisposable
     {
         readonly FrmMain main = Ui.StartMain();
 
